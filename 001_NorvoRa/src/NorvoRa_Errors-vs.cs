@@ -229,6 +229,8 @@ namespace NorvoRa
         [DispId(1610809372)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Finalize();
+
+        public virtual extern event __xnErrors_OnErrorEventHandler OnError;
     }
 
     /// <summary>
