@@ -21,14 +21,14 @@ namespace NorvoRa
         /// </summary>
         public int m_dwCookie;
 
-        public void OnError(int a, string b, string c, string d, int e, int f)
+        public void OnError(int ErrNumber, string ErrDescription, string ErrSource, string ErrHelpFile, int ErrHelpContext, int LastDllError)
         {
             // The delegate is copied into a local before the null check. A remove that clears or
             // swaps the field on another thread then cannot turn the call into a null invocation.
             __xnErrors_OnErrorEventHandler fn = this.m_OnErrorDelegate;
             if(null != fn)
             {
-                fn(a, b, c, d, e, f);
+                fn(ErrNumber, ErrDescription, ErrSource, ErrHelpFile, ErrHelpContext, LastDllError);
             }
         }
 
