@@ -9,7 +9,7 @@ namespace NorvoRa
     /// provider, and the provider's add_OnError and remove_OnError carry the subscriptions.
     /// </summary>
     [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider))]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface __xnErrors_Event
     {

@@ -12,7 +12,7 @@ namespace NorvoRa
     /// dispatch interface __xnErrors.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class __xnErrors_SinkHelper : __xnErrors
     {
         public __xnErrors_OnErrorEventHandler m_OnErrorDelegate;
@@ -185,8 +185,8 @@ namespace NorvoRa
     /// sink implements it.
     /// </summary>
     [Guid("8829C235-172D-49A9-8989-D818B812CA89")]
-    [InterfaceType((short)2)]
-    [TypeLibType((short)4240)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible)]
     [ComImport()]
     public interface __xnErrors
     {
@@ -199,9 +199,9 @@ namespace NorvoRa
     }
 
     [Guid("870F597B-A997-4652-98CF-B81266D0E99F")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("NorvoRa.__xnErrors\0\0")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     public class xnErrorsClass : _xnErrors, xnErrors, __xnErrors_Event
     {
@@ -273,7 +273,7 @@ namespace NorvoRa
     /// accessors of xnErrors___v0.
     /// </summary>
     [Guid("BB69AA6B-603D-4B11-90A4-ACD39F5AFDCE")]
-    [TypeLibType((short)4304)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible)]
     [ComImport()]
     public interface _xnErrors
     {
@@ -301,7 +301,7 @@ namespace NorvoRa
     /// </summary>
     [Guid("BC623D0E-C08D-41B2-9067-8463919AA62B")]
     [ComImport()]
-    [TypeLibType((short)16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface xnErrors___v0
     {
         [DispId(1610809360)]

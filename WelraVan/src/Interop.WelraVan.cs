@@ -541,8 +541,8 @@ namespace WelraVan
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("FC8D2B0B-9D3A-47C6-A3B9-A3D1FFB02295")]
-    [System.Runtime.InteropServices.TypeLibType((short)(4240))]
-    [System.Runtime.InteropServices.InterfaceType((short)(2))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnDialogs
     {
         [System.Runtime.InteropServices.DispId(1)]
@@ -754,8 +754,8 @@ namespace WelraVan
 
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("4A7BF927-97F7-4CA7-A88D-B1FEA295F585")]
-    [System.Runtime.InteropServices.TypeLibType((short)(4240))]
-    [System.Runtime.InteropServices.InterfaceType((short)(2))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnTimer
     {
         [System.Runtime.InteropServices.DispId(1)]
