@@ -49,8 +49,6 @@ namespace NorvoRa
 
         private void Init()
         {
-            IConnectionPoint retVal = null;
-
             Guid tmp;
             byte[] tmpBytes = new Byte[16];
             tmpBytes[0] = (Byte)53;
@@ -72,8 +70,7 @@ namespace NorvoRa
             tmp = new Guid(tmpBytes);
             // FindConnectionPoint fails if the component exposes no connection point for this IID.
             // Because Init runs inside add_OnError, that failure surfaces to the subscriber.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out retVal);
-            this.m_ConnectionPoint = (IConnectionPoint)retVal;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
             return;
         }
@@ -129,7 +126,7 @@ namespace NorvoRa
                         {
                             // Delegate equality compares target and method. A separately built
                             // delegate for the same method on the same object therefore matches.
-                            if((sinkHelper.m_OnErrorDelegate).Equals(handler))
+                            if(sinkHelper.m_OnErrorDelegate.Equals(handler))
                             {
                                 this.m_aEventSinkHelpers.RemoveAt(it);
                                 // Unadvise takes the cookie that Advise returned for this sink.
@@ -139,7 +136,7 @@ namespace NorvoRa
                                 // just removed was the last one. The connection point is then
                                 // released and both fields are nulled, so the next add_OnError
                                 // runs Init again and gets a fresh connection point.
-                                if((size) == 1)
+                                if(size == 1)
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                     this.m_ConnectionPoint = null;

@@ -96,16 +96,13 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            tmp = null;
             System.Guid g;
             // These bytes form the interface ID of the outgoing event interface that is looked up
             // on the container. They must match the Guid attribute on the sink interface the
             // helper implements.
             byte[] bytes = new byte[16] { 11, 43, 141, 252, 58, 157, 198, 71, 163, 185, 163, 209, 255, 176, 34, 149 };
             g = new System.Guid(bytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -665,16 +662,13 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            tmp = null;
             System.Guid g;
             // These bytes form the interface ID of the outgoing event interface that is looked up
             // on the container. They must match the Guid attribute on the sink interface the
             // helper implements.
             byte[] bytes = new byte[16] { 39, 249, 123, 74, 247, 151, 167, 76, 168, 141, 177, 254, 162, 149, 245, 133 };
             g = new System.Guid(bytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = tmp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
